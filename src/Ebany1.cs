@@ -1,0 +1,126 @@
+using UnityEngine;
+
+public class Ebany1 : MonoBehaviour
+{
+    public float Speed = 3;
+    public float minDist = 3;
+    public float maxDist = 10;
+    bool FacingRight = true;
+    private Animator anim;
+    private Transform player;
+    public bool move;
+
+    public GameObject PauseMeno;
+    public AudioClip AttackAudio;
+    private AudioSource AttackSourse;
+
+    private GmaeManager _GameManager;
+
+    void Awake()
+    {
+        player = GameObject.FindGameObjectWithTag("Player").transform;
+        anim = GetComponent<Animator>();
+        AttackSourse = GetComponent<AudioSource>();
+
+    }
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+        AttackSourse = GetComponent<AudioSource>();
+
+        _GameManager = FindObjectOfType<GmaeManager>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (_GameManager.CurrentState == GameState.InGame)
+        {
+            Vector2 direction = (Vector2)(player.position - transform.position);
+
+            float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg + 180f;
+
+
+            if (angle > 0 && angle < 90f && FacingRight)
+            {
+                flip();
+            }
+
+            else if (angle > 180f && angle < 260f && !FacingRight)
+            {
+                flip();
+            }
+            else if (angle > 90 && angle < 180f && FacingRight)
+            {
+                flip();
+            }
+            else if (angle > 270 && angle < 360f && FacingRight)
+            {
+                flip();
+            }
+
+            if (Vector3.Distance(transform.position, player.position) <= maxDist &&
+                Vector3.Distance(transform.position, player.position) >= minDist)
+            {
+                move = true;
+
+                anim.SetBool("iswalk", true);
+                Move();
+            }
+
+            if (Vector3.Distance(transform.position, player.position) <= minDist)
+            {
+
+
+                Stop();
+                GameOver();
+            }
+            if (Vector3.Distance(transform.position, player.position) > maxDist)
+            {
+                AttackSourse.Play();
+                print("ok");
+            }
+
+
+        }
+    }
+
+    private void Move()
+    {
+
+        transform.position = Vector2.MoveTowards(transform.position, player.position, Speed * Time.deltaTime);
+    }
+
+    private void Stop()
+    {
+
+        transform.position = transform.position;
+    }
+
+    void flip()
+    {
+        FacingRight = !FacingRight;
+        Vector2 theScale = transform.localScale;
+        theScale.x *= -1;
+        transform.localScale = theScale;
+    }
+
+    private void GameOver()
+    {
+
+    }
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.tag == "Player")
+        {
+            print("OK");
+        }
+    }
+
+    private void Audio()
+    {
+    }
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Enamy : MonoBehaviour
+{
+    private Player PlayerMove;
+    // Start is called before the first frame update
+    void Start()
+    {
+        PlayerMove = FindObjectOfType<Player>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Vector2.Distance(transform.position, PlayerMove.transform.position) > 10f)
+        {
+            GetComponent<Rigidbody2D>().velocity = new Vector2(0, GetComponent<Rigidbody2D>().velocity.y);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum GameState
+{
+    InGame,
+    PouseGame,
+    GameOver,
+    InCotScene,
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class btnjump4 : MonoBehaviour
+{
+    public GameObject butten;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    private void OnTriggerEnter2D(Collider2D othr)
+    {
+        if (othr.tag == "Player")
+        {
+            butten.SetActive(true);
+        }
+    }
+}

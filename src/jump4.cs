@@ -1,0 +1,58 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class jump4 : MonoBehaviour
+{
+    public GameObject _Enamy1;
+    public Animator _playee;
+    public Animator _enamy1;
+    public GameObject Xpos;
+    private onclick4 _onclik;
+    public GameObject up;
+    public GameObject down;
+    public Animator _camera;
+    private GmaeManager _GameManager;
+    private Player _player;
+    public GameObject khon;
+    public GameObject meno;
+    // Start is called before the first frame update
+    void Start()
+    {
+        _GameManager = FindObjectOfType<GmaeManager>();
+        _player = FindObjectOfType<Player>();
+        _onclik = FindObjectOfType<onclick4>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    private void OnTriggerEnter2D(Collider2D othr)
+    {
+        if (othr.tag == "Player" && !_onclik.perssjump)
+        {
+            StartCoroutine(nameof(startjump));
+        }
+    }
+    public IEnumerator startjump()
+    {
+        _GameManager.GetState(GameState.InCotScene);
+        _playee.Play("oftad");
+        yield return new WaitForSeconds(0.1f);
+        _player.DontMove = true;
+        yield return new WaitForSeconds(0.5f);
+
+        up.SetActive(false);
+        down.SetActive(false);
+        _camera.Play("move8");
+        yield return new WaitForSeconds(0.7f);
+        _Enamy1.transform.position = new Vector2(15.5f, 2.23f);
+        _enamy1.Play("fight");
+        yield return new WaitForSeconds(4.25f);
+        khon.SetActive(true);
+        yield return new WaitForSeconds(1f);
+        meno.SetActive(true);
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class onclick3 : MonoBehaviour
+{
+    private jump3 _jump;
+    public bool perssjump = false;
+    public Animator _playee;
+    public GameObject Xpos;
+    public Animator _camera;
+    private GmaeManager _GameManager;
+    private Player _player;
+    public GameObject tt;
+    public Vector2 Startpos;
+    public Vector2 direction;
+    // Start is called before the first frame update
+    void Start()
+    {
+        _GameManager = FindObjectOfType<GmaeManager>();
+        _player = FindObjectOfType<Player>();
+        _jump = FindObjectOfType<jump3>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+    }
+    private void OnTriggerStay2D(Collider2D other)
+    {
+        print("toshe");
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
+        {
+            perssjump = true;
+            if (perssjump)
+            {
+                StartCoroutine(nameof(startjump));
+            }
+        }
+    }
+    public IEnumerator startjump()
+    {
+        _GameManager.GetState(GameState.InCotScene);
+        _playee.Play("jump2");
+        yield return new WaitForSeconds(0.1f);
+        _player.DontMove = true;
+        yield return new WaitForSeconds(2.7f);
+        _playee.Play("Idle");
+        _GameManager.GetState(GameState.InGame);
+        Xpos.transform.position = new Vector2(71.11f, 1.887025f);
+        print("yes");
+        gameObject.SetActive(false);
+    }
+}
