@@ -134,7 +134,7 @@ public class CotScene3 : MonoBehaviour {
         }
         else
         {
-            StartCoroutine("EndCotScene");
+            StartCoroutine("endcot");
         }
     }
 

@@ -35,7 +35,7 @@ public class Player : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (_GameManager.CurrentState == GmaeManager.StateGame.Playing)
+        if (_GameManager.CurrentState == GameState.InGame)
         {
             if (_Animator.GetCurrentAnimatorStateInfo(0).IsName("Idle"))
             {

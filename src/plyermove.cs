@@ -36,7 +36,7 @@ public class plyermove : MonoBehaviour
 
         PlayerRigidbody.MovePosition(transform.position + Movement);
 
-        if (h > 0 && facingRight)
+        if (h > 0 && !facingRight)
         {
             flip();
         }
