@@ -13,22 +13,27 @@ public abstract class Scene
     protected Scene() => Host.Reset();
 
     // Unset GameObject and component fields get fresh, inactive objects named after the field.
-    protected static T Make<T>(string tag = "Untagged", float x = 0, float y = 0) where T : Component, new()
+    protected static T Make<T>(string tag = "Untagged", float x = 0, float y = 0) where T : Component, new() =>
+        (T)Make(typeof(T), tag, x, y);
+
+    protected static Component Make(Type type, string tag = "Untagged", float x = 0, float y = 0)
     {
-        var made = new GameObject(typeof(T).Name) { tag = tag };
+        var made = new GameObject(type.Name) { tag = tag };
         made.transform.position = new Vector3(x, y, 0);
-        var component = made.AddComponent<T>();
-        foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(component) == null))
+        var component = Add(made, type);
+        foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(component) == null))
         {
-            var type = field.FieldType;
-            if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)) continue;
+            if (field.FieldType != typeof(GameObject) && !typeof(Component).IsAssignableFrom(field.FieldType)) continue;
             var part = new GameObject(field.Name);
             part.SetActive(false);
-            field.SetValue(component, type == typeof(GameObject) ? part : type == typeof(Transform) ? part.transform
-                : typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(part, null));
+            field.SetValue(component, field.FieldType == typeof(GameObject) ? part
+                : field.FieldType == typeof(Transform) ? part.transform : Add(part, field.FieldType));
         }
         return component;
     }
+
+    static Component Add(GameObject made, Type type) =>
+        (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(made, null);
 
     // The parts that the player's scripts find: game manager, camera, dialog box, a two-key inventory.
     protected static Player Level()
@@ -54,6 +59,20 @@ public abstract class Scene
         made.SetActive(active);
         return made;
     }).ToArray();
+
+    // A click on a world object, the player walking into it, and a second click, as a person uses it.
+    protected static void Use(Player player, Component target, float y = 0)
+    {
+        Tap(target.transform.position.x, y);
+        Enter(player, target.GetComponent<Collider2D>(), "OnTriggerStay2D");
+        Tap(target.transform.position.x, y);
+    }
+
+    protected static void Tap(float x, float y = 0)
+    {
+        Host.Click(x, y);
+        Host.Frame();
+    }
 
     protected static Collider2D Body(string tag = "Player") => new GameObject(tag) { tag = tag }.AddComponent<Collider2D>();
 
