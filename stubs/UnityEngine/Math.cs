@@ -25,7 +25,6 @@ namespace UnityEngine
             return distance <= maxDistanceDelta || distance == 0 ? target : current + toTarget * (maxDistanceDelta / distance);
         }
 
-        public override string ToString() => $"({x:0.00}, {y:0.00})";
     }
 
     public struct Vector3
