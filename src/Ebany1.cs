@@ -48,11 +48,11 @@ public class Ebany1 : MonoBehaviour
                 flip();
             }
 
-            else if (angle > 180f && angle < 260f && !FacingRight)
+            else if (angle > 180f && angle < 270f && !FacingRight)
             {
                 flip();
             }
-            else if (angle > 90 && angle < 180f && FacingRight)
+            else if (angle > 90 && angle < 180f && !FacingRight)
             {
                 flip();
             }
@@ -69,6 +69,10 @@ public class Ebany1 : MonoBehaviour
                 anim.SetBool("iswalk", true);
                 Move();
             }
+            else
+            {
+                anim.SetBool("iswalk", false);
+            }
 
             if (Vector3.Distance(transform.position, player.position) <= minDist)
             {
@@ -77,7 +81,7 @@ public class Ebany1 : MonoBehaviour
                 Stop();
                 GameOver();
             }
-            if (Vector3.Distance(transform.position, player.position) > maxDist)
+            if (Vector3.Distance(transform.position, player.position) > maxDist && !AttackSourse.isPlaying)
             {
                 AttackSourse.Play();
                 print("ok");

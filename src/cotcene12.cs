@@ -109,7 +109,10 @@ public class cotcene12 : MonoBehaviour {
 
     private void OnTriggerEnter2D(Collider2D other)
     {
-        // Any collider entering the trigger starts cot12, with no tag filter.
-        StartCoroutine("cot12");
+        // Any collider entering the trigger starts cot12, with no tag filter, unless a cutscene already runs.
+        if (_GameManager.CurrentState != GameState.InCotScene)
+        {
+            StartCoroutine("cot12");
+        }
     }
 }

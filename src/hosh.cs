@@ -53,7 +53,11 @@ public class hosh : MonoBehaviour
                 flip();
             }
 
-            else if (angle > 180f && angle < 260f && !FacingRight)
+            else if (angle > 180f && angle < 270f && !FacingRight)
+            {
+                flip();
+            }
+            else if (angle > 90 && angle < 180f && !FacingRight)
             {
                 flip();
             }
@@ -70,6 +74,10 @@ public class hosh : MonoBehaviour
 
                 anim.SetBool("iswalk", true);
                 Move();
+            }
+            else
+            {
+                anim.SetBool("iswalk", false);
             }
 
             if (Vector3.Distance(transform.position, player.position) <= minDist)

@@ -28,7 +28,7 @@ public class Hye : MonoBehaviour
         Debug.DrawRay(rayPlayer.origin, rayPlayer.direction * 50, Color.blue);
         transform.LookAt(transformPlayer);
 
-        if (Vector2.Distance(transform.position, Playermove.transform.position) < 10f)
+        if (Vector2.Distance(transform.position, Playermove.transform.position) < 10f && !audioSource.isPlaying)
         {
             audioSource.PlayOneShot(attack);
             print("ok");

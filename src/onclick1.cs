@@ -30,7 +30,7 @@ public class onclick1 : MonoBehaviour
     private void OnTriggerStay2D(Collider2D other)
     {
         print("toshe");
-        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved && !perssjump)
         {
             perssjump = true;
             if (perssjump)

@@ -30,7 +30,7 @@ public class onclick2 : MonoBehaviour
     private void OnTriggerStay2D(Collider2D other)
     {
         print("toshe");
-        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved && !perssjump)
         {
             perssjump = true;
             if (perssjump)
@@ -45,11 +45,12 @@ public class onclick2 : MonoBehaviour
         _playee.Play("jump2");
         yield return new WaitForSeconds(0.1f);
         _player.DontMove = true;
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.GetState(GameState.InCotScene);
         yield return new WaitForSeconds(2.9f);
         _GameManager.GetState(GameState.InGame);
         Xpos.transform.position = new Vector2(21.22f, 0.08f);
         print("yes");
         _playee.Play("Idle");
+        gameObject.SetActive(false);
     }
 }

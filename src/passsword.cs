@@ -60,6 +60,7 @@ public class passsword : MonoBehaviour
             StartCoroutine(nameof(open));
         }
         Number = 0;
+        System.Array.Clear(mpassword, 0, mpassword.Length);
     }
     public void Exit()
     {

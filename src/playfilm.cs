@@ -32,4 +32,11 @@ public class playfilm : MonoBehaviour
             stay = true;
         }
     }
+    private void OnTriggerExit2D(Collider2D other)
+    {
+        if (other.tag == "Player")
+        {
+            stay = false;
+        }
+    }
 }

@@ -85,6 +85,13 @@ public class CutsceneTests : Scene
                 Assert.Equal((true, GameState.InGame, 9), (Is(breakIn._playeranim, "Idle"), manager.CurrentState, Saved));
                 Host.Run(seconds - 19.6f - 0.1f);
             }
+            else if (cut is cotcene12 reveal)
+            {
+                Host.Run(2.5f);
+                Enter(cut, Body(trigger));
+                Assert.True(Is(reveal._blackanim, "On"));
+                Host.Run(seconds - 2.6f);
+            }
             else Host.Run(seconds - 0.1f);
             Assert.Equal("Scene", Loaded);
             if (cut is cotscene9 nine) Assert.Equal((true, true), (nine._black.activeSelf, nine.wait.activeSelf));

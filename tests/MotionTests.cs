@@ -10,7 +10,7 @@ public class MotionTests : Scene
         var player = new GameObject("Player") { tag = "Player" };
         var chaser = Make<Ebany>(x: 5, y: 1);
         var guard = Make<Ebany1>(x: 20);
-        var watcher = Make<hosh>(x: 2);
+        var watcher = Make<hosh>(x: 2, y: 1);
         foreach (Component enemy in new Component[] { chaser, guard, watcher }) enemy.gameObject.AddComponent<Animator>();
         guard.gameObject.AddComponent<AudioSource>();
         Host.Frame();
@@ -20,13 +20,20 @@ public class MotionTests : Scene
         Host.Run(2);
         Assert.InRange(Vector3.Distance(chaser.transform.position, player.transform.position), 2.9f, 3);
         Assert.Equal((20f, 2f), (guard.transform.position.x, watcher.transform.position.x));
-        Assert.True(guard.GetComponent<AudioSource>().isPlaying);
+        Assert.Equal((true, 1), (guard.GetComponent<AudioSource>().isPlaying, guard.GetComponent<AudioSource>().Starts));
 
         manager.GetState(GameState.GameOver);
         player.transform.position = new Vector3(15, 0, 0);
         Host.Frame();
         Assert.Equal(20f, guard.transform.position.x);
         Assert.True(Is(watcher.GetComponent<Animator>(), "noll"));
+
+        // The player to the right, below or steeply above: each turns to face right, whichever way it faced.
+        manager.GetState(GameState.InGame);
+        player.transform.position = new Vector3(4, 0, 0);
+        (chaser.transform.position, guard.transform.position, watcher.transform.position) = (new Vector3(0, 1, 0), new Vector3(-1, 1, 0), new Vector3(3.9f, -1, 0));
+        Host.Frame();
+        Assert.Equal((true, true, true), (chaser.transform.localScale.x > 0, guard.transform.localScale.x > 0, watcher.transform.localScale.x > 0));
     }
 
     [Fact]
@@ -52,7 +59,8 @@ public class MotionTests : Scene
         looker.transform.position = new Vector3(5, 0, 0);
         Host.Frame();
         Assert.Equal(new Vector2(2, 1), body.velocity);
-        Assert.True(speaker.isPlaying);
+        Host.Frame();
+        Assert.Equal((true, 1), (speaker.isPlaying, speaker.Starts));
         Assert.Equal(-1, looker.transform.forward.x, 3);
     }
 

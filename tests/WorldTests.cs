@@ -27,8 +27,12 @@ public class WorldTests : Scene
         Assert.Equal((false, GameState.InGame), (pad.gameObject.activeSelf, manager.CurrentState));
 
         Tap(-2);
-        foreach (var digit in new[] { 1, 2, 4 }) pad.GetNumber(digit);
-        Assert.Equal("124", pad.mytxt.text);
+        foreach (var digit in new[] { 4, 4, 3 }) pad.GetNumber(digit);
+        Assert.Equal("443", pad.mytxt.text);
+        pad.tst();
+        Assert.Equal("Error", pad.mytxt.text);
+        pad.GetNumber(1);
+        pad.GetNumber(2);
         pad.tst();
         Assert.Equal("Error", pad.mytxt.text);
         pad.Clear();
@@ -70,7 +74,7 @@ public class WorldTests : Scene
             Assert.True(player.DontMove);
             Host.Run(2.9f);
             Assert.Equal((true, GameState.InGame, landings[variant]), (Is(animator, "Idle"), manager.CurrentState, (Vector2)landing.transform.position));
-            Assert.Equal(variant == 2, zone.gameObject.activeSelf);
+            Assert.False(zone.gameObject.activeSelf);
             Enter(button, Body());
             Assert.True(((GameObject)button.GetType().GetField("butten").GetValue(button)).activeSelf);
 

@@ -25,8 +25,17 @@ namespace UnityEngine
     public class AudioSource : Component
     {
         public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void PlayOneShot(AudioClip clip) => isPlaying = true;
+
+        /// <summary>Recorded for the host: how many times a sound was started.</summary>
+        public int Starts { get; private set; }
+
+        public void Play()
+        {
+            isPlaying = true;
+            Starts++;
+        }
+
+        public void PlayOneShot(AudioClip clip) => Play();
         public void Stop() => isPlaying = false;
     }
 }
