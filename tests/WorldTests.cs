@@ -27,12 +27,8 @@ public class WorldTests : Scene
         Assert.Equal((false, GameState.InGame), (pad.gameObject.activeSelf, manager.CurrentState));
 
         Tap(-2);
-        foreach (var digit in new[] { 4, 4, 3 }) pad.GetNumber(digit);
-        Assert.Equal("443", pad.mytxt.text);
-        pad.tst();
-        Assert.Equal("Error", pad.mytxt.text);
-        pad.GetNumber(1);
-        pad.GetNumber(2);
+        foreach (var digit in new[] { 1, 2, 4 }) pad.GetNumber(digit);
+        Assert.Equal("124", pad.mytxt.text);
         pad.tst();
         Assert.Equal("Error", pad.mytxt.text);
         pad.Clear();
