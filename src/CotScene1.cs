@@ -29,7 +29,7 @@ public class CotScene1 : MonoBehaviour {
     //audio===================
     public AudioClip type;
 
-    AudioSource myaudiosurce;
+    AudioSource myAudioSource;
     // Use this for initialization
     void Awake () {
        
@@ -38,14 +38,14 @@ public class CotScene1 : MonoBehaviour {
     private void Start()
     {
         // Started before the manager is looked up. This works because the coroutine runs only up
-        // to its first yield here and does not touch _GameManager or myaudiosurce until later.
+        // to its first yield here and does not touch _GameManager or myAudioSource until later.
         StartCoroutine("CotScene");
 
      
         _GameManager = FindObjectOfType<GmaeManager>();
         _GameManager.GetState(GameState.InCotScene);
 
-        myaudiosurce = GetComponent<AudioSource>();
+        myAudioSource = GetComponent<AudioSource>();
         
     }
     public IEnumerator CotScene()
@@ -59,7 +59,7 @@ public class CotScene1 : MonoBehaviour {
         ShowTxt();
 
         _PlayerAnim.Play("pc");
-        myaudiosurce.PlayOneShot(type);
+        myAudioSource.PlayOneShot(type);
         yield return new WaitForSeconds(3f);
         ShowTxt();
         yield return new WaitForSeconds(3f);
@@ -73,7 +73,7 @@ public class CotScene1 : MonoBehaviour {
         yield return new WaitForSeconds(3f);
         ShowTxt();
         // Stop halts the typing sound started by PlayOneShot above.
-        myaudiosurce.Stop();
+        myAudioSource.Stop();
         enamy4.SetActive(true);
         _moveanim.Play("move");
         yield return new WaitForSeconds(.5f);

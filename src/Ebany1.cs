@@ -12,7 +12,7 @@ public class Ebany1 : MonoBehaviour
 
     public GameObject PauseMeno;
     public AudioClip AttackAudio;
-    private AudioSource AttackSourse;
+    private AudioSource AttackSource;
 
     private GmaeManager _GameManager;
 
@@ -20,7 +20,7 @@ public class Ebany1 : MonoBehaviour
     {
         player = GameObject.FindGameObjectWithTag("Player").transform;
         anim = GetComponent<Animator>();
-        AttackSourse = GetComponent<AudioSource>();
+        AttackSource = GetComponent<AudioSource>();
 
     }
 
@@ -28,7 +28,7 @@ public class Ebany1 : MonoBehaviour
     void Start()
     {
 
-        AttackSourse = GetComponent<AudioSource>();
+        AttackSource = GetComponent<AudioSource>();
 
         _GameManager = FindObjectOfType<GmaeManager>();
     }
@@ -81,9 +81,9 @@ public class Ebany1 : MonoBehaviour
                 Stop();
                 GameOver();
             }
-            if (Vector3.Distance(transform.position, player.position) > maxDist && !AttackSourse.isPlaying)
+            if (Vector3.Distance(transform.position, player.position) > maxDist && !AttackSource.isPlaying)
             {
-                AttackSourse.Play();
+                AttackSource.Play();
                 print("ok");
             }
 

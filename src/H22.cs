@@ -32,7 +32,7 @@ public class H22 : MonoBehaviour
         yield return new WaitForSeconds(1.5f);
         h2.SetActive(false);
     }
-    private void OnTriggerEnter2D(Collider2D othr)
+    private void OnTriggerEnter2D(Collider2D other)
     {
         StartCoroutine(nameof(Tor));
     }

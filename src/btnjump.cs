@@ -14,9 +14,9 @@ public class btnjump : MonoBehaviour
     {
         
     }
-    private void OnTriggerEnter2D(Collider2D othr)
+    private void OnTriggerEnter2D(Collider2D other)
     {
-        if (othr.tag == "Player")
+        if (other.tag == "Player")
         {
             butten.SetActive(true);
         }

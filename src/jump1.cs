@@ -8,7 +8,7 @@ public class jump1 : MonoBehaviour
     public Animator _playee;
     public Animator _enamy1;
     public GameObject Xpos;
-    private onclick1 _onclik;
+    private onclick1 _onclick;
     public GameObject up;
     public GameObject down;
     public Animator _camera;
@@ -21,7 +21,7 @@ public class jump1 : MonoBehaviour
     {
         _GameManager = FindObjectOfType<GmaeManager>();
         _player = FindObjectOfType<Player>();
-        _onclik = FindObjectOfType<onclick1>();
+        _onclick = FindObjectOfType<onclick1>();
     }
 
     // Update is called once per frame
@@ -29,9 +29,9 @@ public class jump1 : MonoBehaviour
     {
         
     }
-    private void OnTriggerEnter2D(Collider2D othr)
+    private void OnTriggerEnter2D(Collider2D other)
     {
-        if (othr.tag == "Player" && !_onclik.perssjump)
+        if (other.tag == "Player" && !_onclick.perssjump)
         {
             StartCoroutine(nameof(startjump));
         }

@@ -8,7 +8,7 @@ public class jump2 : MonoBehaviour
     public Animator _playee;
     public Animator _enamy1;
     public GameObject Xpos;
-    private onclick2 _onclik;
+    private onclick2 _onclick;
     public GameObject up;
     public GameObject down;
     public Animator _camera;
@@ -21,7 +21,7 @@ public class jump2 : MonoBehaviour
     {
         _GameManager = FindObjectOfType<GmaeManager>();
         _player = FindObjectOfType<Player>();
-        _onclik = FindObjectOfType<onclick2>();
+        _onclick = FindObjectOfType<onclick2>();
     }
 
     // Update is called once per frame
@@ -29,9 +29,9 @@ public class jump2 : MonoBehaviour
     {
         
     }
-    private void OnTriggerEnter2D(Collider2D othr)
+    private void OnTriggerEnter2D(Collider2D other)
     {
-        if (othr.tag == "Player" && !_onclik.perssjump)
+        if (other.tag == "Player" && !_onclick.perssjump)
         {
             StartCoroutine(nameof(startjump));
         }

@@ -17,9 +17,9 @@ public class ture : MonoBehaviour
     {
         
     }
-    private void OnTriggerEnter2D(Collider2D othr)
+    private void OnTriggerEnter2D(Collider2D other)
     {
-        if (othr.tag == "Player")
+        if (other.tag == "Player")
         {
             dor.Play();
             door.Play("door");
