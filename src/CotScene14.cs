@@ -20,13 +20,13 @@ public class CotScene14 : MonoBehaviour
     public AudioClip head;
     public AudioClip scry;
     public AudioClip sword;
-    AudioSource scr;
-    AudioSource he;
+    AudioSource winAudio;
+    AudioSource gameOverAudio;
     private void Start()
     {
         _GameManager = FindObjectOfType<GmaeManager>();
-        scr = GetComponent<AudioSource>();
-        he = GetComponent<AudioSource>();
+        winAudio = GetComponent<AudioSource>();
+        gameOverAudio = GetComponent<AudioSource>();
     }
     // Update is called once per frame
     void Update()
@@ -97,7 +97,7 @@ public class CotScene14 : MonoBehaviour
 
         yield return new WaitForSeconds(1);
 
-        scr.PlayOneShot(head);
+        winAudio.PlayOneShot(head);
         print("ok");
 
         yield return new WaitForSeconds(1);
@@ -110,7 +110,7 @@ public class CotScene14 : MonoBehaviour
 
         yield return new WaitForSeconds(1.5f);
 
-        scr.PlayOneShot(sword);
+        winAudio.PlayOneShot(sword);
 
         yield return new WaitForSeconds(2f);
 
@@ -157,7 +157,7 @@ public class CotScene14 : MonoBehaviour
 
         yield return new WaitForSeconds(.5f);
 
-        he.PlayOneShot(head);
+        gameOverAudio.PlayOneShot(head);
 
         yield return new WaitForSeconds(.9f);
 

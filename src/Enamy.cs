@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class Enamy : MonoBehaviour
 {
-    private Player PlayerMove;
+    private Player _player;
     // Start is called before the first frame update
     void Start()
     {
-        PlayerMove = FindObjectOfType<Player>();
+        _player = FindObjectOfType<Player>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (Vector2.Distance(transform.position, PlayerMove.transform.position) > 10f)
+        if (Vector2.Distance(transform.position, _player.transform.position) > 10f)
         {
             GetComponent<Rigidbody2D>().velocity = new Vector2(0, GetComponent<Rigidbody2D>().velocity.y);
         }

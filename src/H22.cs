@@ -6,7 +6,7 @@ public class H22 : MonoBehaviour
 {
     public Animator dooe;
     public AudioClip dr;
-    private AudioSource drr;
+    private AudioSource doorAudio;
     public GameObject h1;
     public GameObject nextlevel;
     public GameObject h2;
@@ -14,7 +14,7 @@ public class H22 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        drr = GetComponent<AudioSource>();
+        doorAudio = GetComponent<AudioSource>();
         _ture = FindObjectOfType<ture>();
     }
 
@@ -28,7 +28,7 @@ public class H22 : MonoBehaviour
         _ture.GetComponent<AudioSource>().Stop();
         h1.SetActive(false);
         nextlevel.SetActive(true);
-        drr.PlayOneShot(dr);
+        doorAudio.PlayOneShot(dr);
         yield return new WaitForSeconds(1.5f);
         h2.SetActive(false);
     }

@@ -6,7 +6,7 @@ public class Hye : MonoBehaviour
     public Ray2D rayPlayer;
 
     private Transform transformPlayer;
-    private Player Playermove;
+    private Player _player;
     private AudioSource audioSource;
     public AudioClip attack;
     // Start is called before the first frame update
@@ -14,7 +14,7 @@ public class Hye : MonoBehaviour
     {
         transformPlayer = Player.transform;
         rayPlayer = new Ray2D(transform.position, transform.forward);
-        Playermove = FindObjectOfType<Player>();
+        _player = FindObjectOfType<Player>();
 
         audioSource = FindObjectOfType<AudioSource>();
     }
@@ -28,7 +28,7 @@ public class Hye : MonoBehaviour
         Debug.DrawRay(rayPlayer.origin, rayPlayer.direction * 50, Color.blue);
         transform.LookAt(transformPlayer);
 
-        if (Vector2.Distance(transform.position, Playermove.transform.position) < 10f && !audioSource.isPlaying)
+        if (Vector2.Distance(transform.position, _player.transform.position) < 10f && !audioSource.isPlaying)
         {
             audioSource.PlayOneShot(attack);
             print("ok");

@@ -14,8 +14,8 @@ public class Player : MonoBehaviour
     private RaycastHit2D Hit;
     private Animator _Animator;
     private GmaeManager _GameManager;
-    private AudioSource myaudioSource;
-    private AudioSource MAudioSource;
+    private AudioSource walkAudioSource;
+    private AudioSource runAudioSource;
     private GetKey _GetKey;
     private GetDialog _GetDialog;
     public Vector2 Target;
@@ -26,8 +26,8 @@ public class Player : MonoBehaviour
     {
         _Animator = GetComponent<Animator>();
         _GameManager = FindObjectOfType<GmaeManager>();
-        myaudioSource = GetComponent<AudioSource>();
-        MAudioSource = GetComponent<AudioSource>();
+        walkAudioSource = GetComponent<AudioSource>();
+        runAudioSource = GetComponent<AudioSource>();
         _GetKey = FindObjectOfType<GetKey>();
         _GetDialog = FindObjectOfType<GetDialog>();
     }
@@ -83,7 +83,7 @@ public class Player : MonoBehaviour
                 }
                 if (Move)
                 {
-                    myaudioSource.PlayOneShot(walkClip);
+                    walkAudioSource.PlayOneShot(walkClip);
                     if (!_Animator.GetBool("walk"))
                     {
                         _Animator.SetBool("walk", true);
@@ -93,8 +93,8 @@ public class Player : MonoBehaviour
                         if (_Animator.GetBool("walk"))
                     {
                         _Animator.SetBool("Run", true);
-                        myaudioSource.Stop();
-                        MAudioSource.PlayOneShot(RUNS);
+                        walkAudioSource.Stop();
+                        runAudioSource.PlayOneShot(RUNS);
                         CurrentSpeed = RunSpeed;
                     }
                 }
@@ -123,7 +123,7 @@ public class Player : MonoBehaviour
             }
             else
             {
-                myaudioSource.Stop();
+                walkAudioSource.Stop();
                 _Animator.SetBool("walk", false);
                 _Animator.SetBool("Run", false);
                 CurrentSpeed = 0;
@@ -134,7 +134,7 @@ public class Player : MonoBehaviour
         {
             _Animator.SetBool("walk", false);
             _Animator.SetBool("Run", false);
-            MAudioSource.Stop();
+            runAudioSource.Stop();
             CurrentSpeed = 0;
         }
     }
@@ -224,8 +224,8 @@ public void ShowDialogs()
     if (other.tag == "cot")
     {
         print("ooook");
-        MAudioSource.Stop();
-        myaudioSource.Stop();
+        runAudioSource.Stop();
+        walkAudioSource.Stop();
     }
     if (other.name == ObjectName)
     {

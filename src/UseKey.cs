@@ -4,7 +4,7 @@ public class UseKey : MonoBehaviour
 {
     public int Number;
     public int NumberSave;
-    private GetKey _Getkey;
+    private GetKey _GetKey;
     public GameObject cotscene;
 
     private GetDialog _GetDialog;
@@ -20,13 +20,13 @@ public class UseKey : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _Getkey = FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
         _GetDialog = FindObjectOfType<GetDialog>();
     }
 
     public void Use()
     {
-        if (_Getkey.KeyEnabled[Number])
+        if (_GetKey.KeyEnabled[Number])
         {
             cotscene.SetActive(true);
             if (t)
@@ -35,7 +35,7 @@ public class UseKey : MonoBehaviour
             }
             gameObject.SetActive(false);
 
-            _Getkey.Key[Number].SetActive(false);
+            _GetKey.Key[Number].SetActive(false);
 
             if (HaveSave)
             {
@@ -44,8 +44,8 @@ public class UseKey : MonoBehaviour
         }
         else
         {
-            if (_Getkey.Key[Number].activeSelf &&
-                !_Getkey.KeyEnabled[Number])
+            if (_GetKey.Key[Number].activeSelf &&
+                !_GetKey.KeyEnabled[Number])
             {
                 if (KeyDialogNumber < KeyDialogs.Length)
                 {
@@ -64,7 +64,7 @@ public class UseKey : MonoBehaviour
             }
             else
             {
-                if (!_Getkey.Key[Number].activeSelf)
+                if (!_GetKey.Key[Number].activeSelf)
                 {
                     if (NormalNumber < NormalDialogs.Length)
                     {

@@ -8,7 +8,7 @@ public class cotcscene2 : MonoBehaviour
 
     public Animator _dead;
     public Animator _attack;
-    private GmaeManager _gamemanager;
+    private GmaeManager _GameManager;
     public GameObject PouseMeno;
     public AudioSource _seda;
     public bool fight;
@@ -19,7 +19,7 @@ public class cotcscene2 : MonoBehaviour
 
     private void Start()
     {
-        _gamemanager = FindObjectOfType<GmaeManager>();
+        _GameManager = FindObjectOfType<GmaeManager>();
         player1 = FindObjectOfType<Player>();
     }
     // Update is called once per frame
@@ -30,7 +30,7 @@ public class cotcscene2 : MonoBehaviour
     public IEnumerator CotScene()
     {
 
-        _gamemanager.GetState(GameState.GameOver);
+        _GameManager.GetState(GameState.GameOver);
 
         _seda.GetComponent<AudioSource>().Stop();
 

@@ -3,13 +3,13 @@ using UnityEngine;
 public class ture : MonoBehaviour
 {
     public Animator door;
-    private AudioSource dor;
+    private AudioSource doorAudio;
     public AudioClip dr;
     public GameObject H2;
     // Start is called before the first frame update
     void Start()
     {
-       dor = GetComponent<AudioSource>(); 
+       doorAudio = GetComponent<AudioSource>(); 
     }
 
     // Update is called once per frame
@@ -21,7 +21,7 @@ public class ture : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            dor.Play();
+            doorAudio.Play();
             door.Play("door");
             H2.SetActive(true);
         }

@@ -4,7 +4,7 @@ public class usb : MonoBehaviour
 {
     public int Number;
     public int NumberSave;
-    private GetKey _Getkey;
+    private GetKey _GetKey;
     public GameObject NextLevel;
 
     private GetDialog _GetDialog;
@@ -17,17 +17,17 @@ public class usb : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        _Getkey = FindObjectOfType<GetKey>();
+        _GetKey = FindObjectOfType<GetKey>();
         _GetDialog = FindObjectOfType<GetDialog>();
     }
     public void Use()
     {
-        if (_Getkey.KeyEnabled[Number])
+        if (_GetKey.KeyEnabled[Number])
         {
             NextLevel.SetActive(true);
             gameObject.SetActive(false);
 
-            _Getkey.Key[Number].SetActive(false);
+            _GetKey.Key[Number].SetActive(false);
 
             if (HaveSave)
             {
@@ -36,8 +36,8 @@ public class usb : MonoBehaviour
         }
         else
         {
-            if (_Getkey.Key[Number].activeSelf &&
-                !_Getkey.KeyEnabled[Number])
+            if (_GetKey.Key[Number].activeSelf &&
+                !_GetKey.KeyEnabled[Number])
             {
                 if (KeyDialogNumber < KeyDialogs.Length)
                 {
@@ -56,7 +56,7 @@ public class usb : MonoBehaviour
             }
             else
             {
-                if (!_Getkey.Key[Number].activeSelf)
+                if (!_GetKey.Key[Number].activeSelf)
                 {
                     if (NormalNumber < NormalDialogs.Length)
                     {
