@@ -15,8 +15,7 @@ public class EnemyAI : MonoBehaviour
 
     private void Start()
     {
-        GameObject gameObject = GameObject.FindGameObjectWithTag("Player");//player
-        target = gameObject.transform;//transform Player
+        target = GameObject.FindGameObjectWithTag("Player").transform;//transform Player
         maxdistance = 2;//max distance
     }
 

@@ -43,8 +43,7 @@ public class Player : MonoBehaviour
             }
             if (Input.GetMouseButtonDown(0) && !DontMove)
             {
-                Vector3 mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                Target = new Vector2(mousePosition.x, mousePosition.y);
+                Target = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 Hit = Physics2D.Raycast(Target, Vector2.zero, 0.1f);
                 if (Hit)
                 {

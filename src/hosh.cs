@@ -43,7 +43,7 @@ public class hosh : MonoBehaviour
 
         if (_GameManager.CurrentState == GameState.InGame)
         {
-            Vector2 direction = (Vector2)(player.position - transform.position);
+            Vector2 direction = player.position - transform.position;
 
             float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg + 180f;
 

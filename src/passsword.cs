@@ -52,11 +52,11 @@ public class passsword : MonoBehaviour
         }
         if (Falsepas)
         {
-            mytxt.text = ("Error");
+            mytxt.text = "Error";
         }
         else
         {
-            mytxt.text = ("Open Door");
+            mytxt.text = "Open Door";
             StartCoroutine(nameof(open));
         }
         Number = 0;
